@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace LinqSamples {
+    static class Program {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main() {
+            Application.EnableVisualStyles();
+            // This must run before any window is created, which is why it comes before
+            // constructing Form1.
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form1());
+        }
+    }
+}
