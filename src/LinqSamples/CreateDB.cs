@@ -28,8 +28,9 @@ namespace LinqSamples
                 }
 
                 // These commands run on the same connection without a catch, so a failure here
-                // throws out of CreateSampleDB. The tables go into that connection's current
-                // database, which may not be the new LinqSamples database.
+                // throws out of CreateSampleDB. The tables go into the new LinqSamples database.
+                con.ChangeDatabase("LinqSamples");
+
                 com.CommandText = "Create Table Expr2_Items (First_Name Varchar(30) Not Null, PK int Not Null) ";
                 com.ExecuteNonQuery();
 

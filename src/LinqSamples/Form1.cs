@@ -170,13 +170,14 @@ namespace LinqSamples
 
             AdventureWorks db = new AdventureWorks(GetConnectionString());
             // Each vendor's totals come from summing its PurchaseOrderHeader rows in the
-            // translated SQL; the ordering by Name is applied on the server.
+            // translated SQL; the ordering by Name is applied on the server. The sums are nullable,
+            // since a vendor without orders sums to NULL and shows an empty total.
             var VendorOrders = db.Purchasing_Vendor.OrderBy(Vendor => Vendor.Name).
                 Select(Vendor => new
                 {
                     NAME = Vendor.Name,
-                    TotFreight = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => o.Freight),
-                    TotSubTot = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => o.SubTotal)
+                    TotFreight = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => (decimal?)o.Freight),
+                    TotSubTot = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => (decimal?)o.SubTotal)
                 });
 
             StatusOff();
@@ -379,9 +380,8 @@ namespace LinqSamples
                                 TotSubTot = Product.Purchasing_PurchaseOrderDetail.Sum(o => o.LineTotal)
                             });
 
-            // The row selector returns the whole query object as a single value for every record
-            // rather than the record's fields.
-            DataTable tblBigOrders = VarToTable.ToADOTable(BigOrders, (rec) => new object[] {BigOrders});
+            // The row selector returns the record's fields in the order of its properties.
+            DataTable tblBigOrders = VarToTable.ToADOTable(BigOrders, (rec) => new object[] {rec.ProductID, rec.Name, rec.Count, rec.TotSubTot});
 
             StatusOff();
 
@@ -410,15 +410,15 @@ namespace LinqSamples
         {
             StatusOn();
             AdventureWorks db = new AdventureWorks(GetConnectionString());
+            // A vendor without orders sums to NULL, which counts as 0.
             var VendorOrders = from Vendor in db.Purchasing_Vendor
                             orderby Vendor.Name
-                               select (new VendorResults()
-                               {
-                                   NAME = Vendor.Name,
-                                   TotFreight = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => o.Freight),
-                                   TotTAx = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => o.TaxAmt),
-                                   TotSubTot = Vendor.Purchasing_PurchaseOrderHeader.Sum(o => o.SubTotal)
-                               });
+                               select (new VendorResults(
+                                   Vendor.Name,
+                                   Vendor.Purchasing_PurchaseOrderHeader.Sum(o => (decimal?)o.Freight) ?? 0,
+                                   Vendor.Purchasing_PurchaseOrderHeader.Sum(o => (decimal?)o.TaxAmt) ?? 0,
+                                   Vendor.Purchasing_PurchaseOrderHeader.Sum(o => (decimal?)o.SubTotal) ?? 0
+                               ));
 
             return VendorOrders;
         }
@@ -462,31 +462,36 @@ namespace LinqSamples
                             orderby (string)oXml.Element("Zip")
                             select oXml;
 
-            // Addresses is never enumerated or bound, so the query does not run and the grid is
-            // left as StatusOn cleared it.
+            dgvResults.DataSource = Addresses.ToList();
+
             StatusOff();
+        }
+
+        private void LinqToDataSets1()
+        {
+            StatusOn();
+
+            DsLabor oData = BuildLabor();
+
+            // The days on which someone worked more than 8 hours, earliest first.
+            var LongDays = from Hours in oData.dtLabor
+                           where Hours.WorkHours > 8
+                           orderby Hours.WorkDate
+                           select (new
+                           {
+                               Hours.EmployeePK,
+                               Hours.WorkDate,
+                               Hours.WorkHours
+                           });
+
+            StatusOff();
+
+            dgvResults.DataSource = LongDays.ToList();
         }
 
         private void LinqToDataSets2()
         {
-            LinqSamples.DataSets.DsLaborData oData = new LinqSamples.DataSets.DsLaborData();
-
-            //Populate the table
-            oData.dtEmployees.AdddtEmployeesRow(1, "Kevin Pelvara");
-            oData.dtEmployees.AdddtEmployeesRow(2, "Steve Pelvara");
-            oData.dtEmployees.AdddtEmployeesRow(3, "Gwen Pelvara");
-
-            oData.dtLabor.AdddtLaborRow(1, new DateTime(2007, 2, 1), 8);
-            oData.dtLabor.AdddtLaborRow(1, new DateTime(2007, 2, 2), 7);
-            oData.dtLabor.AdddtLaborRow(1, new DateTime(2007, 2, 3), 9);
-
-            oData.dtLabor.AdddtLaborRow(2, new DateTime(2007, 2, 27), 8);
-            oData.dtLabor.AdddtLaborRow(2, new DateTime(2007, 2, 28), 7);
-            oData.dtLabor.AdddtLaborRow(2, new DateTime(2007, 3, 1), 9);
-
-            oData.dtLabor.AdddtLaborRow(3, new DateTime(2007, 2, 28), 28);
-            oData.dtLabor.AdddtLaborRow(3, new DateTime(2007, 3, 1), 7);
-            oData.dtLabor.AdddtLaborRow(3, new DateTime(2007, 3, 2), 9);
+            DsLabor oData = BuildLabor();
 
             // The inner query keeps February 2007 only and sums hours per employee: employee 1
             // gets 8+7+9=24, employee 2 gets 8+7=15 (1 March is excluded), employee 3 gets 28. It
@@ -511,6 +516,30 @@ namespace LinqSamples
             // ToList runs the query immediately so the grid binds to a fixed list. This method
             // never calls StatusOn or StatusOff.
             dgvResults.DataSource = CombData.ToList();
+        }
+
+        private DsLabor BuildLabor()
+        {
+            DsLabor oData = new DsLabor();
+
+            //Populate the table
+            oData.dtEmployees.AdddtEmployeesRow(1, "Kevin Pelvara");
+            oData.dtEmployees.AdddtEmployeesRow(2, "Steve Pelvara");
+            oData.dtEmployees.AdddtEmployeesRow(3, "Gwen Pelvara");
+
+            oData.dtLabor.AdddtLaborRow(1, new DateTime(2007, 2, 1), 8);
+            oData.dtLabor.AdddtLaborRow(1, new DateTime(2007, 2, 2), 7);
+            oData.dtLabor.AdddtLaborRow(1, new DateTime(2007, 2, 3), 9);
+
+            oData.dtLabor.AdddtLaborRow(2, new DateTime(2007, 2, 27), 8);
+            oData.dtLabor.AdddtLaborRow(2, new DateTime(2007, 2, 28), 7);
+            oData.dtLabor.AdddtLaborRow(2, new DateTime(2007, 3, 1), 9);
+
+            oData.dtLabor.AdddtLaborRow(3, new DateTime(2007, 2, 28), 28);
+            oData.dtLabor.AdddtLaborRow(3, new DateTime(2007, 3, 1), 7);
+            oData.dtLabor.AdddtLaborRow(3, new DateTime(2007, 3, 2), 9);
+
+            return oData;
         }
 
         /// <summary>
