@@ -160,6 +160,9 @@ public partial class Purchasing_ProductVendor { }
 [Table(Name = "Purchasing.PurchaseOrderDetail")]
 public partial class Purchasing_PurchaseOrderDetail
 {
+    [Column(IsPrimaryKey = true)]
+    public int PurchaseOrderDetailID { get; set; }
+
     [Column]
     public int ProductID { get; set; }
 

@@ -243,65 +243,43 @@ namespace SqlServerStandIn
             Execute((string)values[0].Value, values.Skip(2).ToList(), true);
         }
 
-        /// <summary>One RPC parameter's TYPE_INFO and value, as a .NET value.</summary>
+        /// <summary>One RPC parameter's TYPE_INFO and value, as a .NET value: the nullable
+        /// types that the client sends for int, bit, float, money, datetime, decimal and
+        /// nvarchar.</summary>
         private static object ReadValue(BinaryReader reader)
         {
             byte type = reader.ReadByte();
-            int length;
-            switch (type)
+            byte scale = 0;
+            byte[] data;
+            if (type == 0xE7)
             {
-                case 0x30: case 0x32: return Decode(type, reader.ReadBytes(1), 0);
-                case 0x34: return Decode(type, reader.ReadBytes(2), 0);
-                case 0x38: case 0x3A: case 0x3B: case 0x7A: return Decode(type, reader.ReadBytes(4), 0);
-                case 0x3C: case 0x3D: case 0x3E: case 0x7F: return Decode(type, reader.ReadBytes(8), 0);
-                case 0x24: case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:
-                    reader.ReadByte();
-                    return Decode(type, reader.ReadBytes(reader.ReadByte()), 0);
-                case 0x6A: case 0x6C:
-                    reader.ReadBytes(2);
-                    byte scale = reader.ReadByte();
-                    return Decode(type, reader.ReadBytes(reader.ReadByte()), scale);
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
-                    int maxLength = reader.ReadUInt16();
-                    if (type != 0xA5 && type != 0xAD)
-                        reader.ReadBytes(5);
-                    byte[] data;
-                    if (maxLength == 0xFFFF)
-                    {
-                        if (reader.ReadUInt64() == ulong.MaxValue)
-                            return null;
-                        var chunks = new MemoryStream();
-                        while ((length = reader.ReadInt32()) != 0)
-                            chunks.Write(reader.ReadBytes(length), 0, length);
-                        data = chunks.ToArray();
-                    }
-                    else
-                    {
-                        length = reader.ReadUInt16();
-                        if (length == 0xFFFF)
-                            return null;
-                        data = reader.ReadBytes(length);
-                    }
-                    return Decode(type, data, 0);
-                case 0x63: case 0x23: case 0x22:
-                    reader.ReadInt32();
-                    if (type != 0x22)
-                        reader.ReadBytes(5);
-                    length = reader.ReadInt32();
-                    return length < 0 ? null : Decode(type, reader.ReadBytes(length), 0);
-                default:
-                    throw new NotSupportedException("TDS type 0x" + type.ToString("X2"));
+                int maxLength = reader.ReadUInt16();
+                reader.ReadBytes(5);
+                if (maxLength == 0xFFFF)
+                {
+                    if (reader.ReadUInt64() == ulong.MaxValue)
+                        return null;
+                    var chunks = new MemoryStream();
+                    int length;
+                    while ((length = reader.ReadInt32()) != 0)
+                        chunks.Write(reader.ReadBytes(length), 0, length);
+                    return Encoding.Unicode.GetString(chunks.ToArray());
+                }
+                int size = reader.ReadUInt16();
+                return size == 0xFFFF ? null : Encoding.Unicode.GetString(reader.ReadBytes(size));
             }
-        }
-
-        private static object Decode(byte type, byte[] data, byte scale)
-        {
-            if (data.Length == 0 && type != 0xE7 && type != 0xEF && type != 0xA7 && type != 0xAF && type != 0x63 && type != 0x23)
+            reader.ReadByte();
+            if (type == 0x6A || type == 0x6C)
+            {
+                reader.ReadByte();
+                scale = reader.ReadByte();
+            }
+            data = reader.ReadBytes(reader.ReadByte());
+            if (data.Length == 0)
                 return null;
             switch (type)
             {
-                case 0x32: case 0x68: return data[0] != 0;
-                case 0x30: case 0x34: case 0x38: case 0x7F: case 0x26:
+                case 0x26:
                     switch (data.Length)
                     {
                         case 1: return (short)data[0];
@@ -309,25 +287,21 @@ namespace SqlServerStandIn
                         case 4: return BitConverter.ToInt32(data, 0);
                         default: return BitConverter.ToInt64(data, 0);
                     }
-                case 0x3B: case 0x3E: case 0x6D:
-                    return data.Length == 4 ? BitConverter.ToSingle(data, 0) : BitConverter.ToDouble(data, 0);
-                case 0x7A: case 0x3C: case 0x6E:
+                case 0x68: return data[0] != 0;
+                case 0x6D: return data.Length == 4 ? BitConverter.ToSingle(data, 0) : BitConverter.ToDouble(data, 0);
+                case 0x6E:
                     long money = data.Length == 4
                         ? BitConverter.ToInt32(data, 0)
                         : ((long)BitConverter.ToInt32(data, 0) << 32) | BitConverter.ToUInt32(data, 4);
                     return money / 10000m;
-                case 0x3A: case 0x3D: case 0x6F:
-                    if (data.Length == 4)
-                        return Epoch.AddDays(BitConverter.ToUInt16(data, 0)).AddMinutes(BitConverter.ToUInt16(data, 2));
+                case 0x6F:
                     return Epoch.AddDays(BitConverter.ToInt32(data, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(data, 4) / 0.3));
                 case 0x6A: case 0x6C:
                     var magnitude = new BigInteger(data.Skip(1).ToArray(), isUnsigned: true);
                     decimal value = (decimal)magnitude / (decimal)BigInteger.Pow(10, scale);
                     return data[0] == 1 ? value : -value;
-                case 0x24: return new Guid(data);
-                case 0xE7: case 0xEF: case 0x63: return Encoding.Unicode.GetString(data);
-                case 0xA7: case 0xAF: case 0x23: return Encoding.UTF8.GetString(data);
-                default: return data;
+                default:
+                    throw new NotSupportedException("TDS type 0x" + type.ToString("X2"));
             }
         }
 
