@@ -15,7 +15,7 @@ namespace SqlServerStandIn
     public class TdsSession
     {
         private const int PacketSize = 4096;
-        private const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttention = 0x20;
+        private const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10;
         private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private static readonly DateTime Epoch = new DateTime(1900, 1, 1);
 
@@ -52,7 +52,6 @@ namespace SqlServerStandIn
                         case 0x01: Execute(Encoding.Unicode.GetString(message, SkipHeaders(message), message.Length - SkipHeaders(message)), null, false); break;
                         case 0x03: Rpc(message); break;
                         case 0x0E: TransactionRequest(message); break;
-                        case 0x06: Done(0xFD, DoneAttention, 0, 0); break;
                         default: Error(50000, "Unsupported request type " + type + "."); Done(0xFD, DoneError, 0, 0); break;
                     }
                     Send();
