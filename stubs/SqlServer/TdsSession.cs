@@ -22,7 +22,7 @@ namespace SqlServerStandIn
         private readonly TcpClient client;
         private readonly NetworkStream stream;
         private readonly MemoryStream output = new MemoryStream();
-        private BinaryWriter writer;
+        private readonly BinaryWriter writer;
         private NpgsqlConnection pg;
         private NpgsqlTransaction transaction;
         private string loginDatabase, database;
@@ -249,7 +249,6 @@ namespace SqlServerStandIn
         {
             byte type = reader.ReadByte();
             byte scale = 0;
-            byte[] data;
             if (type == 0xE7)
             {
                 int maxLength = reader.ReadUInt16();
@@ -273,7 +272,7 @@ namespace SqlServerStandIn
                 reader.ReadByte();
                 scale = reader.ReadByte();
             }
-            data = reader.ReadBytes(reader.ReadByte());
+            byte[] data = reader.ReadBytes(reader.ReadByte());
             if (data.Length == 0)
                 return null;
             switch (type)
