@@ -200,8 +200,8 @@ namespace LinqSamples
             bool bFail = false;
             try
             {
-                // Any failure, such as a conflict or a lost connection, is caught and only
-                // recorded in bFail; the method carries on.
+                // Any failure, such as a conflict or a lost connection, is caught and recorded in
+                // bFail; the method carries on and shows a message once both saves are tried.
                 db.SubmitChanges();
             }
             catch (Exception ex)
@@ -227,6 +227,8 @@ namespace LinqSamples
             // Nothing is bound to the grid here; StatusOn already cleared it, so the grid stays
             // empty after this sample.
             StatusOff();
+            if (bFail)
+                MessageBox.Show("Unable to save the Purchase Order Freight changes");
         }
 
         private void LinqQuerySyntax1()
@@ -623,12 +625,10 @@ namespace LinqSamples
 
         private string GetConnectionString()
         {
-            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder();
-            // No password is set, so the connection string carries only the user ID, catalog and
-            // server.
-            sb.UserID = "sa";
+            // The server and login come from the LinqSamplesConnectionString setting, as CreateDB's
+            // do; only the catalog is set here.
+            SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(Properties.Settings.Default.LinqSamplesConnectionString);
             sb.InitialCatalog = "AdventureWorks";
-            sb.DataSource = "localhost";
             return sb.ConnectionString;
         }
 
