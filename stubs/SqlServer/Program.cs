@@ -4,7 +4,7 @@
 // Each start drops its own databases and begins again from master and AdventureWorks, loaded
 // from AdventureWorks.sql.
 //
-//   dotnet SqlServer.dll [--port 1433] [--postgres "<Npgsql connection string>"]
+//   dotnet SqlServer.dll    (listens on localhost port 1433)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,18 +19,13 @@ namespace SqlServerStandIn
     {
         public const string Prefix = "mssql_standin_";
 
-        public static string PostgresConnection =
+        private const int Port = 1433;
+
+        private static readonly string PostgresConnection =
             "Host=/var/run/postgresql;Username=" + Environment.UserName + ";Pooling=false";
 
-        public static int Main(string[] args)
+        public static int Main()
         {
-            int port = 1433;
-            for (int i = 0; i + 1 < args.Length; i += 2)
-            {
-                if (args[i] == "--port") port = int.Parse(args[i + 1]);
-                else if (args[i] == "--postgres") PostgresConnection = args[i + 1];
-            }
-
             ResetDatabases();
 
             var listeners = new List<TcpListener>();
@@ -38,7 +33,7 @@ namespace SqlServerStandIn
             {
                 try
                 {
-                    var listener = new TcpListener(address, port);
+                    var listener = new TcpListener(address, Port);
                     listener.Start();
                     listeners.Add(listener);
                 }
@@ -48,8 +43,8 @@ namespace SqlServerStandIn
                 }
             }
             if (listeners.Count == 0)
-                throw new InvalidOperationException("Port " + port + " is in use.");
-            Console.WriteLine("SQL Server stand-in listening on localhost:" + port);
+                throw new InvalidOperationException("Port " + Port + " is in use.");
+            Console.WriteLine("SQL Server stand-in listening on localhost:" + Port);
 
             foreach (TcpListener listener in listeners)
                 Task.Run(() => Accept(listener));

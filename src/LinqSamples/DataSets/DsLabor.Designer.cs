@@ -149,17 +149,11 @@ namespace LinqSamples.DataSets {
                 get {
                     return ((int)(this[this.tabledtEmployees.EmployeePKColumn]));
                 }
-                set {
-                    this[this.tabledtEmployees.EmployeePKColumn] = value;
-                }
             }
             
             public string Name {
                 get {
                     return ((string)(this[this.tabledtEmployees.NameColumn]));
-                }
-                set {
-                    this[this.tabledtEmployees.NameColumn] = value;
                 }
             }
         }

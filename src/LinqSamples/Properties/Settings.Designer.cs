@@ -15,7 +15,8 @@ namespace LinqSamples.Properties {
         }
         
         /// <summary>
-        /// SQL Server on this machine, in the server's default database: CreateDB makes LinqSamples.
+        /// SQL Server on this machine and its login, in the server's default database: CreateDB makes
+        /// LinqSamples there, and the samples use it with AdventureWorks as their catalog.
         /// </summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
