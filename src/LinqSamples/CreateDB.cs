@@ -21,7 +21,7 @@ namespace LinqSamples
                     com.ExecuteNonQuery();
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     MessageBox.Show("Unable to create LinqSamples Database");
                     return;

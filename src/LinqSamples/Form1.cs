@@ -204,7 +204,7 @@ namespace LinqSamples
                 // bFail; the method carries on and shows a message once both saves are tried.
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 bFail = true;
             }
@@ -219,7 +219,7 @@ namespace LinqSamples
             {
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 bFail = true;
             }
