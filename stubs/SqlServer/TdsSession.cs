@@ -156,7 +156,7 @@ namespace SqlServerStandIn
                 return;
             }
             EnvChange(7, Collation, new byte[0]);
-            EnvChange(4, "4096", "4096");
+            EnvChange(4, PacketSize.ToString(), PacketSize.ToString());
             writer.Write((byte)0xAD);
             string program = "Microsoft SQL Server";
             writer.Write((ushort)(1 + 4 + 1 + program.Length * 2 + 4));
