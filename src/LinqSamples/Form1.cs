@@ -28,10 +28,10 @@ namespace LinqSamples
 
             bool bInControls = SYRORELExtensions.In(cboExamples, Controls);
 
-            int[] iOddNumbers = { 1, 2, 3, 4, 5 };
+            int[] iNumbers = { 1, 2, 3, 4, 5 };
 
             int iLook = 6;
-            bool bOddNumberMatch = iLook.In(iOddNumbers);
+            bool bNumberMatch = iLook.In(iNumbers);
         
         }
 
@@ -212,8 +212,8 @@ namespace LinqSamples
             // Enumerating this query loads every order with Freight above 1000 and tracks it, so
             // the next SubmitChanges writes one update per row. Each is cut by 10%, e.g. 1500.00
             // becomes 1350.00.
-            foreach (var POList in db.Purchasing_PurchaseOrderHeader.Where(p => p.Freight > 1000))
-                POList.Freight *= 0.90M;
+            foreach (var HighFreightPO in db.Purchasing_PurchaseOrderHeader.Where(p => p.Freight > 1000))
+                HighFreightPO.Freight *= 0.90M;
 
             try
             {
@@ -606,16 +606,16 @@ namespace LinqSamples
 
             // Same filter and order as LambdaStuff, written as a query; the two ordering keys
             // reproduce the Sort comparison.
-            var SummRecs = from oRecs in oRecList
-                           where (oRecs.LocationID == 1 || oRecs.LocationID == 2) && oRecs.AmountDue > 15000
-                           orderby oRecs.LocationID,
-                           oRecs.AmountDue descending
+            var SummRecs = from oRec in oRecList
+                           where (oRec.LocationID == 1 || oRec.LocationID == 2) && oRec.AmountDue > 15000
+                           orderby oRec.LocationID,
+                           oRec.AmountDue descending
                            select new
                            {
-                               oRecs.LocationID,
-                               oRecs.CustomerID,
-                               oRecs.CustomerName,
-                               oRecs.AmountDue
+                               oRec.LocationID,
+                               oRec.CustomerID,
+                               oRec.CustomerName,
+                               oRec.AmountDue
                            };
 
             StatusOff();
